@@ -9,14 +9,10 @@ using System.Windows.Forms;
 using System.IO;
 using PrinoVex.Gadgets;
 #endregion Namespaces |     
-using TORTEZA.PrinoVex.Base.PrinoVexLib;
 using TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib;
 using log4net;
 using log4net.Config;
 using System.Diagnostics;
-using DriverBackupApp.Commons;
-using TORTEZA.PrinoVex.Base.RunAsAdministrator;
-using TORTEZA.PrinoVex.Base.LogFile;
 using PrinoVex;
 
 namespace DriverBackupApp.Controls
