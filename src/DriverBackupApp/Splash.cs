@@ -11,5 +11,18 @@ namespace DriverBackupApp
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// FrmMain blocks its thread while the splash is up, so the splash handles the messages
+        /// that are waiting once it is shown: without that, Mono neither maps nor paints it.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (value)
+            {
+                Application.DoEvents();
+            }
+        }
     }
 }
