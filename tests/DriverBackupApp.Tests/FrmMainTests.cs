@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DriverBackupApp.Controls;
 using PrinoVex.UIFramework;
@@ -52,7 +53,7 @@ namespace DriverBackupApp.Tests
         }
 
         [Fact]
-        public void Scan_then_Close_returns_to_the_welcome_screen_ready_for_another_scan()
+        public void Scan_then_Close_returns_to_the_welcome_screen_whose_link_scans_again()
         {
             Ui.Run(ui =>
             {
@@ -70,12 +71,14 @@ namespace DriverBackupApp.Tests
                 Assert.Equal("SAMPLE-PC (Listed drivers : 3)", Assert.IsType<PreviewUserControl>(Body(l_Main)).treeViewDrivers.Nodes[0].Text);
 
                 Click(l_Main, "toolStripBtnClose");
-                Assert.IsType<WelCome>(Body(l_Main));
+                LinkLabel l_ScanLink = Ui.Find<LinkLabel>(Assert.IsType<WelCome>(Body(l_Main)), "lnkFirst");
                 Assert.Equal(0, Ui.Field<ProgressBar>(l_Main, "progressBar").Value);
                 Assert.True(l_Scan.Enabled);
                 Assert.False(l_Close.Enabled);
 
-                Click(l_Main, "toolStripBtnScan");
+                // The welcome screen's scan link starts a scan as the toolbar button does.
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(l_ScanLink, new object[] { new LinkLabelLinkClickedEventArgs(l_ScanLink.Links[0]) });
                 ui.WaitFor(() => l_Close.Enabled);
                 Assert.Equal(2, ui.Shown.Count);
                 Assert.Equal("SAMPLE-PC (Listed drivers : 3)", Assert.IsType<PreviewUserControl>(Body(l_Main)).treeViewDrivers.Nodes[0].Text);

@@ -12,6 +12,8 @@ namespace DriverBackupApp.Tests
         public PreviewUserControlTests()
         {
             Assert.NotNull(SampleMachine.Folder);
+            // Program.Main reads the settings before any control is built.
+            ConfigurationManager.ReadConfigFile();
         }
 
         /// <summary>Builds the control as FrmMain does, shows it and waits for its scan to end.</summary>

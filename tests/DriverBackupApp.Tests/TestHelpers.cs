@@ -41,7 +41,8 @@ namespace DriverBackupApp.Tests
 
         /// <summary>
         /// Mono's WindowsFormsSynchronizationContext posts to the thread that first used it, so
-        /// every test runs on this one thread.
+        /// every test runs on this one thread. It ends before the test domain unloads, which
+        /// otherwise may hang Mono.
         /// </summary>
         static readonly BlockingCollection<Action> s_Tests = StartThread();
 
@@ -57,6 +58,11 @@ namespace DriverBackupApp.Tests
             l_Thread.IsBackground = true;
             l_Thread.SetApartmentState(ApartmentState.STA);
             l_Thread.Start();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                l_Tests.CompleteAdding();
+                l_Thread.Join();
+            };
             return l_Tests;
         }
 
