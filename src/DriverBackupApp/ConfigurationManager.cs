@@ -17,6 +17,8 @@ namespace DriverBackupApp
         public static string Website { get; private set; }
         public static string HelpFile { get; private set; }
 
+        private static ILog m_CLogFile = LogManager.GetLogger(" ");
+
         #endregion
 
         /// <summary>
@@ -34,7 +36,6 @@ namespace DriverBackupApp
             }
             catch (Exception ex)
             {
-                ILog m_CLogFile = LogManager.GetLogger(" ");
                 m_CLogFile.Error("ERROR IN :ReadConfigFile");
                 m_CLogFile.Error(ex.Message);
                 m_CLogFile.Error(ex.StackTrace);
