@@ -63,17 +63,18 @@ namespace DriverBackupApp.Tests
                 PreviewUserControl l_Preview = Scan(ui, new List<int>());
                 DataGridView l_Grid = Ui.Find<DataGridView>(l_Preview, "dataGridViewDriverFiles");
                 System.Func<string, string> l_Label = n => Ui.Find<Label>(l_Preview, n).Text;
+                System.Func<IEnumerable<string>> l_Files = () => l_Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value);
 
                 l_Preview.treeViewDrivers.SelectedNode = Node(l_Preview, "Sample PS/2 Keyboard");
                 Assert.Equal(new[] { "Sample PS/2 Keyboard", "10.0.19041.1", "keyboard.inf", "6-21-2006", "Sample Keyboards Inc.", "Keyboard", "*PNP0303", "KbdSample_Inst.NT", "Yes" },
                     new[] { "lblDriverDescValue", "lblVersionValue", "lblInfFileValue", "lblDateValue", "lblProviderValue", "lblClassValue", "lblHardwareIdValue", "lblSetupSectionValue", "lblDigitalSignatureValue" }.Select(l_Label));
                 Assert.Equal(new[] { "keyboard.cat|catalog file ", "kbdsample.sys|system file", "kbdhelper.dll|Dynamically Linked Library", "kbdsetup.exe|executable file" },
-                    l_Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value));
+                    l_Files());
 
                 l_Preview.treeViewDrivers.SelectedNode = Node(l_Preview, "Sample Ethernet Adapter");
                 Assert.Equal("No", l_Label("lblDigitalSignatureValue"));
                 Assert.Equal(new[] { "netsample.sys|system file", "netsample.dll|Dynamically Linked Library", "netsample.resources|resource file", "netextra.sys|system file", "netextra.inf|Setup Information file " },
-                    l_Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value));
+                    l_Files());
 
                 l_Preview.treeViewDrivers.SelectedNode = Node(l_Preview, "Keyboards");
                 Assert.Equal("2", l_Label("lblDriverCountValue"));
