@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using Microsoft.Win32;
 using TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib;
 using Xunit;
 
@@ -17,6 +20,14 @@ namespace DriverBackupApp.Tests
         static List<Driver> Drivers(TORTEZADriverBackupEngine p_Engine)
         {
             return p_Engine.DriverClassList.Cast<DeviceDriverClass>().SelectMany(c => c.m_objDriverList.Cast<Driver>()).ToList();
+        }
+
+        /// <summary>The subkeys that Mono's registry holds open: each stays in its table until it is closed.</summary>
+        static IEnumerable<string> OpenSubKeys()
+        {
+            Hashtable l_Keys = (Hashtable)typeof(RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler")
+                .GetField("key_to_handler", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return l_Keys.Keys.Cast<RegistryKey>().Select(k => k.Name).Where(n => n.Contains("\\")).ToList();
         }
 
         [Fact]
@@ -35,6 +46,11 @@ namespace DriverBackupApp.Tests
             Assert.Equal(new[] { "Keyboards", "" }, l_Classes.Select(c => c.m_strDefault));
             Assert.Equal(new[] { "", "Sample PS/2 Keyboard" }, l_Classes[0].m_objDriverList.Cast<Driver>().Select(d => d.m_strDriverDisc).OrderBy(d => d));
             Assert.Equal(new[] { 33, 66, 100 }, l_Progress);
+            Assert.Empty(OpenSubKeys());
+
+            // A second scan on the same engine counts its progress from 0 again.
+            l_Engine.getDriverClasses();
+            Assert.Equal(new[] { 33, 66, 100, 33, 66, 100 }, l_Progress);
         }
 
         [Fact]

@@ -50,6 +50,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
             {
                 // The list is replaced on every scan, so a rescan does not add to old results.
                 DriverClassList = new ArrayList();
+                m_intProgressBarValue = 0;
                 mainRegistryKey = Registry.LocalMachine;
                 mainRegistryKey = mainRegistryKey.OpenSubKey(Messages.m_RegistryPath, false);
                 if (mainRegistryKey != null)
@@ -57,6 +58,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                     // When the class key is missing this array stays null. The foreach then
                     // throws, the inner catch logs it, and the result is an empty class list.
                     driverClassList = mainRegistryKey.GetSubKeyNames();
+                    mainRegistryKey.Close();
                 }
                     
                 //Get Driver class list
@@ -97,6 +99,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                             m_CLogFile.Error(ex.Message);
                             m_CLogFile.Error(ex.StackTrace);
                         }
+                        mainRegistryKey.Close();
                         // The subkey name is stored as the class GUID.
                         alDeviceClass.m_strGuid = strDriverClass;
                         getDriverList(strDriverClass, out alDriverList);
@@ -105,10 +108,8 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
 
                         if (UpdateProgressBarEvent != null)
                         {
-                            // The counter is an instance field and is never reset here, so a
-                            // second scan on the same engine can report more than 100. Example:
-                            // with 40 classes, the 10th class gives 10/40 = 0.25, which is
-                            // reported as 25.
+                            // The counter is reset at the start of each scan. Example: with 40
+                            // classes, the 10th class gives 10/40 = 0.25, which is reported as 25.
                             m_intProgressBarValue++;
                             float PercentProductComplete = (float)m_intProgressBarValue / driverClassList.Length;
                             Value = (int)(PercentProductComplete * 100);
@@ -158,6 +159,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                 mainRegistryKey = Registry.LocalMachine;
                 mainRegistryKey = mainRegistryKey.OpenSubKey(Messages.m_RegistryPath + "\\" + p_strClass, false);
                 driverId = mainRegistryKey.GetSubKeyNames();
+                mainRegistryKey.Close();
                 try
                 {
                     Driver objDriver;
@@ -240,6 +242,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                             m_CLogFile.Error(ex.Message);
                             m_CLogFile.Error(ex.StackTrace);
                         }//Iterating Driver propeties END
+                        mainRegistryKey.Close();
 
                         // The registry InfPath is a bare file name. Inf.getInfFiles resolves it
                         // against the device path.
@@ -420,6 +423,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                     m_CLogFile.Error(ex.Message);
                     m_CLogFile.Error(ex.StackTrace);
                 }
+                objMainRegistry.Close();
             }
             catch(Exception ex)
             {

@@ -59,6 +59,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                     m_CLogFile.Error(ex.Message);
                     m_CLogFile.Error(ex.StackTrace);
                 }
+                objMainRegistry.Close();
             }
             catch(Exception ex)
             {
