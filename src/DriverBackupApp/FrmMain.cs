@@ -2,6 +2,7 @@
 
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 using log4net;
@@ -88,6 +89,9 @@ namespace DriverBackupApp
             {
                 // Clearing the panel removes whichever control, welcome or preview, was shown
                 // before. A new welcome control is built on every call.
+                // The removed control is disposed first, so its window handles are freed.
+                foreach (Control l_OldControl in this.pnlMainFrmBody.Controls.Cast<Control>().ToList())
+                    l_OldControl.Dispose();
                 this.pnlMainFrmBody.Controls.Clear();
                 obj_Welcome = new PrinoVex.UIFramework.WelCome();
                 obj_Welcome.Dock = DockStyle.Fill;
@@ -138,6 +142,9 @@ namespace DriverBackupApp
         {
             try
             {
+                // The welcome control shown before is disposed, as in LoadWelComeControl.
+                foreach (Control l_OldControl in pnlMainFrmBody.Controls.Cast<Control>().ToList())
+                    l_OldControl.Dispose();
                 pnlMainFrmBody.Controls.Clear();
                 // This expects obj_PreviewUserControl to have been created by
                 // toolStripBtnScan_Click first. If it is null, the exception is logged and the

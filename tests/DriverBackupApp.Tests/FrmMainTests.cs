@@ -60,17 +60,22 @@ namespace DriverBackupApp.Tests
                 FrmMain l_Main = Start();
                 ToolStripButton l_Scan = Ui.Field<ToolStripButton>(l_Main, "toolStripBtnScan");
                 ToolStripButton l_Close = Ui.Field<ToolStripButton>(l_Main, "toolStripBtnClose");
+                Control l_FirstWelcome = Body(l_Main);
 
                 Click(l_Main, "toolStripBtnScan");
                 Assert.False(l_Scan.Enabled);
+                Assert.True(l_FirstWelcome.IsDisposed);
                 ui.WaitFor(() => l_Close.Enabled);
                 Assert.Equal("PrinoVex Driver Viewer|" + Messages.SCAN_COMPLETE, ui.Shown.Single());
                 Assert.Equal(100, Ui.Field<ProgressBar>(l_Main, "progressBar").Value);
                 Assert.Equal("100 %", Ui.Field<Label>(l_Main, "lblPercent").Text);
                 Assert.Equal(Messages.COMPLETED, Ui.Field<Label>(l_Main, "lblCurrentDriverClass").Text);
-                Assert.Equal("SAMPLE-PC (Listed drivers : 3)", Assert.IsType<PreviewUserControl>(Body(l_Main)).treeViewDrivers.Nodes[0].Text);
+                PreviewUserControl l_Preview = Assert.IsType<PreviewUserControl>(Body(l_Main));
+                Assert.Equal("SAMPLE-PC (Listed drivers : 3)", l_Preview.treeViewDrivers.Nodes[0].Text);
 
                 Click(l_Main, "toolStripBtnClose");
+                // The controls that leave the panel are disposed with their window handles.
+                Assert.True(l_Preview.IsDisposed);
                 LinkLabel l_ScanLink = Ui.Find<LinkLabel>(Assert.IsType<WelCome>(Body(l_Main)), "lnkFirst");
                 Assert.Equal(0, Ui.Field<ProgressBar>(l_Main, "progressBar").Value);
                 Assert.True(l_Scan.Enabled);
@@ -80,6 +85,7 @@ namespace DriverBackupApp.Tests
                 typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(l_ScanLink, new object[] { new LinkLabelLinkClickedEventArgs(l_ScanLink.Links[0]) });
                 ui.WaitFor(() => l_Close.Enabled);
+                Assert.True(l_ScanLink.IsDisposed);
                 Assert.Equal(2, ui.Shown.Count);
                 Assert.Equal("SAMPLE-PC (Listed drivers : 3)", Assert.IsType<PreviewUserControl>(Body(l_Main)).treeViewDrivers.Nodes[0].Text);
             });
