@@ -70,7 +70,7 @@ namespace DriverBackupApp.Tests
             Driver l_Net = l_Drivers.Single(d => d.m_strDriverDisc == "Sample Ethernet Adapter");
             Assert.Equal("No", l_Net.m_isDigitalSignature);
             Assert.Equal(new[] { "netextra.inf" }, l_Net.m_objIncludedInfs.Cast<string>());
-            Assert.Equal(new[] { "netsample.sys", "netsample.sys", "netsample.dll", "netsample.resources", "netextra.sys" }, l_Net.m_objFileList.Cast<string>());
+            Assert.Equal(new[] { "netsample.sys", "netextra.inf", "netsample.sys", "netsample.dll", "netsample.resources", "netextra.sys" }, l_Net.m_objFileList.Cast<string>());
         }
 
         [Fact]

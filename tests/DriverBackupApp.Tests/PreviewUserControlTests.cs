@@ -73,7 +73,8 @@ namespace DriverBackupApp.Tests
 
                 l_Preview.treeViewDrivers.SelectedNode = Node(l_Preview, "Sample Ethernet Adapter");
                 Assert.Equal("No", l_Label("lblDigitalSignatureValue"));
-                Assert.Equal(new[] { "netsample.sys|system file", "netsample.dll|Dynamically Linked Library", "netsample.resources|resource file", "netextra.sys|system file", "netextra.inf|Setup Information file " },
+                // netextra.inf is both an included INF and one of the driver's files: it is listed once.
+                Assert.Equal(new[] { "netsample.sys|system file", "netextra.inf|Setup Information file ", "netsample.dll|Dynamically Linked Library", "netsample.resources|resource file", "netextra.sys|system file" },
                     l_Files());
 
                 l_Preview.treeViewDrivers.SelectedNode = Node(l_Preview, "Keyboards");

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using PrinoVex.Gadgets;
 #endregion Namespaces |     
 using TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib;
@@ -453,7 +454,10 @@ namespace DriverBackupApp.Controls
                                         string l_str_FileType = GetFileType(l_fi_FileExtension.Extension);
                                         string[] l_str_row = new string[] { l_str_File, l_str_FileType };
 
-                                        if (!dataGridViewDriverFiles.Columns.Contains(l_str_File))
+                                        // An included INF already in the first column, as one of
+                                        // the driver's own files or of a matching driver, is not
+                                        // added a second time.
+                                        if (!dataGridViewDriverFiles.Rows.Cast<DataGridViewRow>().Any(l_Row => l_Row.Cells[0].Value.Equals(l_str_File)))
                                         {
                                             dataGridViewDriverFiles.Rows.Add(l_str_row);
                                         }
