@@ -53,6 +53,8 @@ namespace DriverBackupApp
 
         internal static string SCAN_COMPLETE = "The scanning process has been completed successfully.";
 
+        internal static string SCAN_FAILED = "The scanning process could not be completed.";
+
         internal static string ANOTHER_APP_RUNNING = "Another instance of application is already running. ";
 
         internal static string FIRST_LINK_TEXT = "Scan for all the installed drivers on the machine.";

@@ -127,8 +127,8 @@ namespace DriverBackupApp.Controls
                 // to the UI thread themselves.
                 p_objIDriverBackuper.UpdateProgressBarEvent += new TORTEZADriverBackupEngine.UpdateProgressBarDelegate(this.UpdateProgress);
 
-                // The list is cleared first, so if getDriverClasses throws, the tree is built from
-                // an empty list. In that case m_strMachineName keeps whatever value it had before.
+                // The list is cleared first. If the engine throws, the error is logged and handed
+                // on to RunWorkerCompleted, which then builds no tree.
                 m_driverClassList.Clear();
                 p_strMachineName = p_objIDriverBackuper.getMachineName();
              
@@ -152,6 +152,7 @@ namespace DriverBackupApp.Controls
                 m_CLogFile.Error("ERROR IN :DisplayDriverDetails.");
                 m_CLogFile.Error(X.Message);
                 m_CLogFile.Error(X.StackTrace);
+                throw;
             }
         }
 
@@ -520,6 +521,16 @@ namespace DriverBackupApp.Controls
             // handler runs on the UI thread. That makes it the place to build the tree. Image 6 is
             // the root node's icon.
             treeViewDrivers.Enabled = true;
+            if (e.Error != null)
+            {
+                // A failed scan is reported as such, with no tree; Close is still enabled.
+                PrinoVex.Gadgets.Util.ShowAlert(ConfigurationManager.Title, Messages.SCAN_FAILED);
+                if (ProgressBarInvisibleDelegateEvent != null)
+                {
+                    ProgressBarInvisibleDelegateEvent();
+                }
+                return;
+            }
             l_RootNode = treeViewDrivers.Nodes.Add(m_strMachineName, m_strMachineName,6);
             DisplayDriverTreeView(l_RootNode, m_driverClassList);
             treeViewDrivers.EndUpdate();
