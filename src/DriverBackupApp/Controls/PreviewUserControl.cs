@@ -181,19 +181,19 @@ namespace DriverBackupApp.Controls
                     // The node key equals its text.
                     if (l_DeviceDriverClass.m_strDefault.Equals("") && !l_DeviceDriverClass.m_strClass.Equals(""))
                     {
-                        ChildNode = AddNode(p_objRootNode, l_DeviceDriverClass.m_strClass, l_DeviceDriverClass.m_strClass, "BLACK",0);
+                        ChildNode = AddNode(p_objRootNode, l_DeviceDriverClass.m_strClass, l_DeviceDriverClass.m_strClass, Messages.m_strBlack,0);
                     }
                     else if (l_DeviceDriverClass.m_strDefault.Equals("") && l_DeviceDriverClass.m_strClass.Equals(""))
                     {
-                        ChildNode = AddNode(p_objRootNode, Messages.m_msgNotSet, Messages.m_msgNotSet, "RED",0);
+                        ChildNode = AddNode(p_objRootNode, Messages.m_msgNotSet, Messages.m_msgNotSet, Messages.m_strRed,0);
                     }
                     else if (l_DeviceDriverClass.m_strDefault.Equals(""))
                     {
-                        ChildNode = AddNode(p_objRootNode, Messages.m_msgNotSet, Messages.m_msgNotSet, "RED",0);
+                        ChildNode = AddNode(p_objRootNode, Messages.m_msgNotSet, Messages.m_msgNotSet, Messages.m_strRed,0);
                     }
                     else
                     {
-                        ChildNode = AddNode(p_objRootNode, l_DeviceDriverClass.m_strDefault, l_DeviceDriverClass.m_strDefault, "BLACK",0);
+                        ChildNode = AddNode(p_objRootNode, l_DeviceDriverClass.m_strDefault, l_DeviceDriverClass.m_strDefault, Messages.m_strBlack,0);
                     }
                     // Class nodes with no drivers still get added, but they add nothing to the
                     // listed count at 822.
@@ -224,11 +224,11 @@ namespace DriverBackupApp.Controls
                                 // again when selected.
                                 if (l_driver.m_strDriverDisc.Equals(""))
                                 {
-                                    AddNode(ChildNode, Messages.m_msgNotSet, Messages.m_msgNotSet, "RED", 6);
+                                    AddNode(ChildNode, Messages.m_msgNotSet, Messages.m_msgNotSet, Messages.m_strRed, 6);
                                 }
                                 else
                                 {
-                                    AddNode(ChildNode, l_driver.m_HardwareId, l_driver.m_strDriverDisc, "BLACK",6);
+                                    AddNode(ChildNode, l_driver.m_HardwareId, l_driver.m_strDriverDisc, Messages.m_strBlack,6);
                                 }
                             }
                         }
@@ -288,16 +288,16 @@ namespace DriverBackupApp.Controls
                 // Any color name other than the four listed, in any case, gives black.
                 switch (p_strColor.ToUpper())
                 {
-                    case ("RED"):
+                    case (Messages.m_strRed):
                         l_AddedNode.ForeColor = Color.Red;
                         break;
-                    case ("YELLOW"):
+                    case (Messages.m_strYellow):
                         l_AddedNode.ForeColor = Color.Yellow;
                         break;
-                    case ("GREEN"):
+                    case (Messages.m_strGreen):
                         l_AddedNode.ForeColor = Color.Green;
                         break;
-                    case ("BLUE"):
+                    case (Messages.m_strBlue):
                         l_AddedNode.ForeColor = Color.Blue;
                         break;
                     default:
@@ -596,26 +596,26 @@ namespace DriverBackupApp.Controls
                 // extension, returns null and leaves the File Type cell empty.
                 switch (p_strExtension.ToUpper())
                 {
-                    case (".INF"):
-                        l_strFileType = "Setup Information file ";
+                    case (Messages.m_strInf):
+                        l_strFileType = Messages.m_strINF;
                         break;
-                    case (".CAT"):
-                        l_strFileType = "catalog file ";
+                    case (Messages.m_strCat):
+                        l_strFileType = Messages.m_strCAT;
                         break;
-                    case (".DLL"):
-                        l_strFileType = "Dynamically Linked Library";
+                    case (Messages.m_strDll):
+                        l_strFileType = Messages.m_strDLL;
                         break;
-                    case (".EXE"):
-                        l_strFileType = "executable file";
+                    case (Messages.m_strExe):
+                        l_strFileType = Messages.m_strEXE;
                         break;
-                    case (".SYS"):
-                        l_strFileType = "system file";
+                    case (Messages.m_strSys):
+                        l_strFileType = Messages.m_strSYS;
                         break;
-                    case (".RESOURCES"):
-                        l_strFileType = "resource file";
+                    case (Messages.m_strResources):
+                        l_strFileType = Messages.m_strRESOURCES;
                         break;
-                    case (".LRC"):
-                        l_strFileType = "Lyric File";
+                    case (Messages.m_strLrc):
+                        l_strFileType = Messages.m_strLRC;
                         break;
 
                 }
