@@ -64,11 +64,11 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                 //Get Driver class list
                 try
                 {
-                    DeviceDriverClass alDeviceClass;
+                    DeviceDriverClass objDeviceClass;
                     foreach (string strDriverClass in driverClassList)
                     {
                         alDriverList = new ArrayList();
-                        alDeviceClass = new DeviceDriverClass();
+                        objDeviceClass = new DeviceDriverClass();
                         mainRegistryKey = Registry.LocalMachine;
                         mainRegistryKey = mainRegistryKey.OpenSubKey(Messages.m_RegistryPath + "\\" + strDriverClass, false);
                         // Every class subkey becomes an entry, including one whose values cannot
@@ -78,18 +78,18 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                         //Get value associated with driver class
                         try
                         {
-                            foreach (string value in strValueNames)
+                            foreach (string strValueName in strValueNames)
                             {
-                                strValue = mainRegistryKey.GetValue(value).ToString();
+                                strValue = mainRegistryKey.GetValue(strValueName).ToString();
                                 // The unnamed default value (empty name) holds the class
                                 // description. The value named "Class" holds the class name.
-                                if (value.ToUpper().Equals("CLASS"))
+                                if (strValueName.ToUpper().Equals("CLASS"))
                                 {
-                                    alDeviceClass.m_strClass = strValue;
+                                    objDeviceClass.m_strClass = strValue;
                                 }
-                                if (value.Equals(string.Empty))
+                                if (strValueName.Equals(string.Empty))
                                 {
-                                    alDeviceClass.m_strDefault = strValue;
+                                    objDeviceClass.m_strDefault = strValue;
                                 }
                             }
                         }
@@ -101,10 +101,10 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                         }
                         mainRegistryKey.Close();
                         // The subkey name is stored as the class GUID.
-                        alDeviceClass.m_strGuid = strDriverClass;
+                        objDeviceClass.m_strGuid = strDriverClass;
                         getDriverList(strDriverClass, out alDriverList);
-                        alDeviceClass.m_objDriverList = alDriverList;
-                        DriverClassList.Add(alDeviceClass);
+                        objDeviceClass.m_objDriverList = alDriverList;
+                        DriverClassList.Add(objDeviceClass);
 
                         if (UpdateProgressBarEvent != null)
                         {
@@ -113,7 +113,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                             m_intProgressBarValue++;
                             float PercentProductComplete = (float)m_intProgressBarValue / driverClassList.Length;
                             Value = (int)(PercentProductComplete * 100);
-                            if (alDeviceClass.m_strDefault.Equals(string.Empty))
+                            if (objDeviceClass.m_strDefault.Equals(string.Empty))
                                 UpdateProgressBarEvent(Value);
                             else
                                 UpdateProgressBarEvent(Value);
@@ -163,13 +163,13 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                 try
                 {
                     Driver objDriver;
-                    string m_strValue;
-                    object m_objValue;
+                    string strValue;
+                    object objValue;
                     foreach (string strId in driverId)
                     {
                         objDriver = new Driver();
-                        m_strValue = string.Empty;
-                        m_objValue = null;
+                        strValue = string.Empty;
+                        objValue = null;
                         Inf objInf = new Inf();
                         bool result= false;                                                
                         mainRegistryKey = Registry.LocalMachine;
@@ -179,51 +179,51 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                         objDriver.m_strDriverId = strId;
                         try
                         {
-                            foreach (string strValue in strValueNames)
+                            foreach (string strValueName in strValueNames)
                             {
                                 // IncludedInfs is a multi-string value and is kept as an object.
                                 // Every other value is turned into text, and a null value throws
                                 // into the logging catch below, which stops reading the rest of
                                 // that driver's values.
-                                if (strValue.ToUpper().Equals("INCLUDEDINFS"))
-                                    m_objValue = mainRegistryKey.GetValue(strValue);
+                                if (strValueName.ToUpper().Equals("INCLUDEDINFS"))
+                                    objValue = mainRegistryKey.GetValue(strValueName);
                                  else
-                                    m_strValue = mainRegistryKey.GetValue(strValue).ToString();
+                                    strValue = mainRegistryKey.GetValue(strValueName).ToString();
                             
-                                switch (strValue.ToUpper())
+                                switch (strValueName.ToUpper())
                                 {
                                     case "DRIVERDESC":
-                                        objDriver.m_strDriverDisc = m_strValue;
+                                        objDriver.m_strDriverDisc = strValue;
                                         break;
                                     case "DRIVERVERSION":
-                                        objDriver.m_strDriverVersion = m_strValue;
+                                        objDriver.m_strDriverVersion = strValue;
                                         break;
                                     case "INFPATH":
-                                        objDriver.m_strInfPath = m_strValue;
+                                        objDriver.m_strInfPath = strValue;
                                         break;
                                     case "INFSECTION":
-                                        objDriver.m_strInfSection = m_strValue;
+                                        objDriver.m_strInfSection = strValue;
                                         break;
                                     case "DRIVERDATE":
-                                           objDriver.m_DriverDate=m_strValue;
+                                           objDriver.m_DriverDate=strValue;
                                         break;
                                     case "PROVIDERNAME":
-                                           objDriver.m_Provider=m_strValue;
+                                           objDriver.m_Provider=strValue;
                                         break;
                                      case "MATCHINGDEVICEID":
-                                           objDriver.m_HardwareId=m_strValue;
+                                           objDriver.m_HardwareId=strValue;
                                         break;
                                     case "INFSECTIONEXT":
-                                           objDriver.m_InfSectionExt=m_strValue;
+                                           objDriver.m_InfSectionExt=strValue;
                                         break;
                                     case "INCLUDEDINFS":
                                         try 
                                         {
                                             // The cast throws and is logged if IncludedInfs is not
                                             // stored as a string array.
-                                            foreach (string p_strInfFile in (string[]) m_objValue)
+                                            foreach (string strInfFile in (string[]) objValue)
                                             {
-                                                  objDriver.m_objIncludedInfs.Add(p_strInfFile);
+                                                  objDriver.m_objIncludedInfs.Add(strInfFile);
                                             }
                                         }
                                          catch ( Exception ex ) 
@@ -295,16 +295,16 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                                 // A driver whose eight fields all equal those of a driver already
                                 // in the list counts as a duplicate and is skipped. The ID and the
                                 // file list are not compared.
-                                foreach (Driver DriverList in p_objDriverList)
+                                foreach (Driver objListedDriver in p_objDriverList)
                                 {
-                                    if (DriverList.m_strDriverDisc.Equals(objDriver.m_strDriverDisc) &&
-                                        DriverList.m_strDriverVersion.Equals(objDriver.m_strDriverVersion) &&
-                                        DriverList.m_strInfPath.Equals(objDriver.m_strInfPath) &&
-                                        DriverList.m_strInfSection.Equals(objDriver.m_strInfSection) &&
-                                        DriverList.m_HardwareId.Equals(objDriver.m_HardwareId) &&
-                                        DriverList.m_DriverDate.Equals(objDriver.m_DriverDate) &&
-                                        DriverList.m_InfSectionExt.Equals(objDriver.m_InfSectionExt) &&
-                                        DriverList.m_Provider.Equals(objDriver.m_Provider))
+                                    if (objListedDriver.m_strDriverDisc.Equals(objDriver.m_strDriverDisc) &&
+                                        objListedDriver.m_strDriverVersion.Equals(objDriver.m_strDriverVersion) &&
+                                        objListedDriver.m_strInfPath.Equals(objDriver.m_strInfPath) &&
+                                        objListedDriver.m_strInfSection.Equals(objDriver.m_strInfSection) &&
+                                        objListedDriver.m_HardwareId.Equals(objDriver.m_HardwareId) &&
+                                        objListedDriver.m_DriverDate.Equals(objDriver.m_DriverDate) &&
+                                        objListedDriver.m_InfSectionExt.Equals(objDriver.m_InfSectionExt) &&
+                                        objListedDriver.m_Provider.Equals(objDriver.m_Provider))
                                     {
                                         result = true;                                    
                                     }
@@ -356,11 +356,11 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                 ArrayList DriverClassDeleteList = new ArrayList();
                 try
                 {
-                    foreach (DeviceDriverClass p_strDDC in DriverClassList)
+                    foreach (DeviceDriverClass objDeviceClass in DriverClassList)
                     {
-                        if (p_strDDC.m_objDriverList.Count == 0)
+                        if (objDeviceClass.m_objDriverList.Count == 0)
                         {
-                            DriverClassDeleteList.Add(p_strDDC);
+                            DriverClassDeleteList.Add(objDeviceClass);
 
                         }
                     }
@@ -373,9 +373,9 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                 }
                 try
                 {
-                    foreach (DeviceDriverClass p_strDDCl in DriverClassDeleteList)
+                    foreach (DeviceDriverClass objDeviceClass in DriverClassDeleteList)
                     {
-                        DriverClassList.Remove(p_strDDCl);
+                        DriverClassList.Remove(objDeviceClass);
                     }
                 }
                 catch (Exception ex)
@@ -400,20 +400,20 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
         {
             string strMachineName = null;
             RegistryKey objMainRegistry = null;
-            string[] strComputerName = null;
+            string[] strValueNames = null;
             try
             {
                 objMainRegistry = Registry.LocalMachine;
                 objMainRegistry = objMainRegistry.OpenSubKey(Messages.m_RegComputerNamePath, false);
-                strComputerName = objMainRegistry.GetValueNames();
+                strValueNames = objMainRegistry.GetValueNames();
                 try
                 {
-                    foreach (string strComComp in strComputerName)
+                    foreach (string strValueName in strValueNames)
                     {
                         // The value name is compared without regard to case.
-                        if (strComComp.ToUpper().Equals("COMPUTERNAME"))
+                        if (strValueName.ToUpper().Equals("COMPUTERNAME"))
                         {
-                            strMachineName = objMainRegistry.GetValue(strComComp).ToString();
+                            strMachineName = objMainRegistry.GetValue(strValueName).ToString();
                         }
                     }
                 }

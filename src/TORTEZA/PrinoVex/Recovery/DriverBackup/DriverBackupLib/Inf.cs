@@ -37,19 +37,19 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
         {
             string strInfFilePath = string.Empty;
             RegistryKey objMainRegistry = null;
-            string[] strInfPath = null;
+            string[] strValueNames = null;
             try
             {
                 objMainRegistry = Registry.LocalMachine;
                 objMainRegistry = objMainRegistry.OpenSubKey(Messages.m_RegDevicePath, false);
-                strInfPath = objMainRegistry.GetValueNames();
+                strValueNames = objMainRegistry.GetValueNames();
                 try
                 {
-                    foreach (string strInfFile in strInfPath)
+                    foreach (string strValueName in strValueNames)
                     {
-                        if (strInfFile.ToUpper().Equals("DEVICEPATH"))
+                        if (strValueName.ToUpper().Equals("DEVICEPATH"))
                         {
-                            strInfFilePath = objMainRegistry.GetValue(strInfFile).ToString();
+                            strInfFilePath = objMainRegistry.GetValue(strValueName).ToString();
                         }
                     }
                 }
