@@ -113,10 +113,7 @@ namespace TORTEZA.PrinoVex.Recovery.DriverBackup.DriverBackupLib
                             m_intProgressBarValue++;
                             float PercentProductComplete = (float)m_intProgressBarValue / driverClassList.Length;
                             Value = (int)(PercentProductComplete * 100);
-                            if (objDeviceClass.m_strDefault.Equals(string.Empty))
-                                UpdateProgressBarEvent(Value);
-                            else
-                                UpdateProgressBarEvent(Value);
+                            UpdateProgressBarEvent(Value);
                         }
                     }
                 }
