@@ -111,40 +111,40 @@ namespace DriverBackupApp.Controls
         /// </summary>
         public void DisplayDriverDetails()
         {
-            ArrayList p_objDriverClasseLstArray = null;
-            TORTEZADriverBackupEngine p_objIDriverBackuper = null;
-            string p_strMachineName = null;
+            ArrayList l_objDriverClassList = null;
+            TORTEZADriverBackupEngine l_objDriverBackupEngine = null;
+            string l_strMachineName = null;
             
             
             try
             {
                 m_CLogFile.Debug("--------------------IN btnScanSystem_Click----------------------------");
-                p_objDriverClasseLstArray = new ArrayList();
-                p_objIDriverBackuper = new TORTEZADriverBackupEngine();
+                l_objDriverClassList = new ArrayList();
+                l_objDriverBackupEngine = new TORTEZADriverBackupEngine();
 
                 // If the engine raises this event during getDriverClasses, UpdateProgress runs on
                 // the worker thread. Subscribers to MainFrmProgressDelegateEvent must then marshal
                 // to the UI thread themselves.
-                p_objIDriverBackuper.UpdateProgressBarEvent += new TORTEZADriverBackupEngine.UpdateProgressBarDelegate(this.UpdateProgress);
+                l_objDriverBackupEngine.UpdateProgressBarEvent += new TORTEZADriverBackupEngine.UpdateProgressBarDelegate(this.UpdateProgress);
 
                 // The list is cleared first. If the engine throws, the error is logged and handed
                 // on to RunWorkerCompleted, which then builds no tree.
                 m_driverClassList.Clear();
-                p_strMachineName = p_objIDriverBackuper.getMachineName();
+                l_strMachineName = l_objDriverBackupEngine.getMachineName();
              
                 // If the engine gives no machine name, the Messages.DRIVER text is used, so the
                 // root node always has a text and key.
-                if (p_strMachineName == null)
-                    p_strMachineName = Messages.DRIVER;
+                if (l_strMachineName == null)
+                    l_strMachineName = Messages.DRIVER;
 
-                p_objIDriverBackuper.getDriverClasses();
-                p_objDriverClasseLstArray = p_objIDriverBackuper.DriverClassList;
+                l_objDriverBackupEngine.getDriverClasses();
+                l_objDriverClassList = l_objDriverBackupEngine.DriverClassList;
 
                
                 // The shared fields are assigned only after the whole scan succeeds. The UI thread
                 // reads them once the worker has completed.
-                m_driverClassList = p_objDriverClasseLstArray;
-                m_strMachineName = p_strMachineName;
+                m_driverClassList = l_objDriverClassList;
+                m_strMachineName = l_strMachineName;
                 
             }
             catch(Exception X)
@@ -196,7 +196,7 @@ namespace DriverBackupApp.Controls
                         ChildNode = AddNode(p_objRootNode, l_DeviceDriverClass.m_strDefault, l_DeviceDriverClass.m_strDefault, Messages.m_strBlack,0);
                     }
                     // Class nodes with no drivers still get added, but they add nothing to the
-                    // listed count at 822.
+                    // listed count.
                     if (l_DeviceDriverClass.m_objDriverList.Count > 0)
                     {
 
@@ -207,10 +207,9 @@ namespace DriverBackupApp.Controls
                             {
                                 try
                                 {
-                                    foreach (TreeNode l_RootNode in ChildNode.Nodes)
+                                    foreach (TreeNode l_DriverNode in ChildNode.Nodes)
                                     {
-                                        string s = l_driver.m_strDriverDisc;
-                                        l_RootNode.Text.Equals(s);
+                                        l_DriverNode.Text.Equals(l_driver.m_strDriverDisc);
                                     }
                                 }
                                 catch (Exception x)
